@@ -229,8 +229,9 @@ namespace QuickStart
 				try
 				{
 					Minimizer.Minimize(Handle);
-					Hide();
+					// On Mono, ShowInTaskbar on a hidden form shows it again, so it goes first.
 					ShowInTaskbar = false;
+					Hide();
 					TrayIcon.Visible = true;
 				}
 				finally { Cosmetics.MemoryManagement.FlushMemory(); }
@@ -367,7 +368,7 @@ namespace QuickStart
         private void GUI_DragDrop(object sender, DragEventArgs e)
         {
             // Only the first dropped file is added, through the same editor dialog as New.
-            Add(((string[])e.Data.GetData("FileNameW")) [0]);
+            Add(((string[])e.Data.GetData(DataFormats.FileDrop)) [0]);
         }
 
         private void StartMenu_Opening(object sender, CancelEventArgs e)
