@@ -97,6 +97,8 @@ namespace QuickStart.Tests
 			{
 				if (value != null) run.SetValue("QuickStart 3", value);
 				else run.DeleteValue("QuickStart 3", false);
+				// Mono writes its registry file later, which a test host that exits may not wait for.
+				run.Flush();
 			}
 		}
 
