@@ -26,14 +26,14 @@ namespace QuickStart
 			if (File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "QuickStart 3.dat")))
 			{
 				// Retry reloads the file. Cancel keeps the empty list, which is saved over the
-				// file on exit.
+				// file on exit only once the user has put entries in it.
 				while (true)
 				{
 					try { Items = (QuickStartItems) DataFile.Load(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "QuickStart 3.dat"), typeof(QuickStartItems)); break; }
 					catch (Exception ex)
                     {
                         if (MessageBox.Show("Die Eintellungen konnten nicht geladen werden:\n\n" + ex.Message, "Problem beim Laden der Einstellungen", MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Retry) continue;
-						else break;
+						else { Unread = true; break; }
 					}
 				}
 			}
@@ -237,7 +237,8 @@ namespace QuickStart
 				finally { Cosmetics.MemoryManagement.FlushMemory(); }
 				return;
 			}
-			while (true)
+			// An unread list file is not replaced by a list that is still empty.
+			while (!Unread || Items.Items.Count > 0)
 			{
 				try
 				{
@@ -263,6 +264,8 @@ namespace QuickStart
 			ShowInTaskbar = false;
 		}
         private bool UserClose;
+        // Set when the list file could not be read and the user went on with an empty list.
+        private bool Unread;
 		private void bExit_Click(object sender, EventArgs e)
 		{
 			UserClose = true;

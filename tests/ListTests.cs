@@ -46,7 +46,9 @@ namespace QuickStart.Tests
 					Ui.Answer("Problem beim Laden der Einstellungen", DialogResult.Retry),
 					Ui.Answer("Problem beim Laden der Einstellungen", DialogResult.Cancel));
 				Assert.Empty(Ui.Table(gui).Items);
-				gui.Dispose();
+				// Ending with the list still empty leaves the file as it was.
+				Ui.Click(gui, "bExit");
+				Assert.Equal(noise, File.ReadAllBytes(Ui.ListFile));
 			});
 		}
 
