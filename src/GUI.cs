@@ -219,12 +219,12 @@ namespace QuickStart
 		}
 
 		/// <summary>
-		/// Any close not started by bExit is cancelled and turned into hiding to the tray. The list
-		/// is saved only on a real exit.
+		/// Any close not started by bExit or by Windows shutting down is cancelled and turned into
+		/// hiding to the tray. The list is saved only on a real exit.
 		/// </summary>
 		private void GUI_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			if (e.Cancel = !UserClose)
+			if (e.Cancel = !UserClose && e.CloseReason != CloseReason.WindowsShutDown)
 			{
 				try
 				{

@@ -136,6 +136,15 @@ namespace QuickStart.Tests
 				Ui.Click(gui, "bExit");
 				Assert.True(File.Exists(Ui.ListFile));
 				Assert.True(gui.IsDisposed);
+
+				// Windows shutting down ends the program too, and saves the list.
+				File.Delete(Ui.ListFile);
+				gui = Ui.Start();
+				FormClosingEventArgs shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+				Ui.Raise(gui, "OnFormClosing", shutdown);
+				Assert.False(shutdown.Cancel);
+				Assert.True(File.Exists(Ui.ListFile));
+				gui.Dispose();
 			});
 		}
 	}
