@@ -353,6 +353,8 @@ namespace QuickStart
                     if (item.Path != null && item.Path != "") process.StartInfo.WorkingDirectory = item.Path;
 
                     process.Start();
+                    // The started program runs on; only this process object's handle is released.
+                    process.Dispose();
                 }
                 catch (Exception ex)
                 {
