@@ -7,8 +7,8 @@ using System.Drawing;
 namespace QuickStart
 {
 	/// <summary>
-	/// Autostart is the "QuickStart 3" value under the machine-wide Run key. Writing it needs write
-	/// access to HKEY_LOCAL_MACHINE.
+	/// Autostart is the "QuickStart 3" value under the user's own Run key, which every user may
+	/// write.
 	/// </summary>
 	public class Options : Form
 	{
@@ -16,7 +16,7 @@ namespace QuickStart
 		{
 			InitializeComponent();
 
-			RegistryKey run = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", false);
+			RegistryKey run = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", false);
 			// A missing value reads as "", which leaves the box unchecked.
 			iAutostart.Checked = ((string) run.GetValue("QuickStart 3", "")) != "";
 			run.Close();
@@ -24,7 +24,7 @@ namespace QuickStart
 
 		private void bSave_Click(object sender, EventArgs e)
 		{
-			RegistryKey run = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
+			RegistryKey run = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
 			// The path is quoted so paths with spaces survive. /systray starts the program hidden.
 			if (iAutostart.Checked) run.SetValue("QuickStart 3", "\"" + Application.ExecutablePath + "\" /systray");
 			else run.DeleteValue("QuickStart 3", false);

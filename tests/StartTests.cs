@@ -89,11 +89,11 @@ namespace QuickStart.Tests
 		// Each look opens a key of its own, as Options does, so it sees what Options wrote.
 		private static object RunValue()
 		{
-			using (RegistryKey run = Registry.LocalMachine.OpenSubKey(RunKey)) return run.GetValue("QuickStart 3");
+			using (RegistryKey run = Registry.CurrentUser.OpenSubKey(RunKey)) return run.GetValue("QuickStart 3");
 		}
 		private static void SetRunValue(object value)
 		{
-			using (RegistryKey run = Registry.LocalMachine.OpenSubKey(RunKey, true))
+			using (RegistryKey run = Registry.CurrentUser.OpenSubKey(RunKey, true))
 			{
 				if (value != null) run.SetValue("QuickStart 3", value);
 				else run.DeleteValue("QuickStart 3", false);
