@@ -111,9 +111,7 @@ namespace QuickStart
                 int newIndex = oldIndex - 1;
                 QuickStartItem temp = Items.Items[oldIndex];
 
-                QuickStartItem temp2 = Items.Items[newIndex];
-
-                Items.Items[oldIndex] = temp2;
+                Items.Items[oldIndex] = Items.Items[newIndex];
                 Items.Items[newIndex] = temp;
                 LoadTable();
 
@@ -133,9 +131,7 @@ namespace QuickStart
                 int newIndex = oldIndex + 1;
                 QuickStartItem temp = Items.Items[oldIndex];
 
-                QuickStartItem temp2 = Items.Items[newIndex];
-
-                Items.Items[oldIndex] = temp2;
+                Items.Items[oldIndex] = Items.Items[newIndex];
                 Items.Items[newIndex] = temp;
                 LoadTable();
 
